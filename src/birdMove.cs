@@ -22,8 +22,8 @@ public class birdMove : MonoBehaviour
         if (isOver == false)
         {
 
-            // A held Space key jumps every frame, unlike the mouse, which fires once per press.
-            if (Input.GetMouseButtonDown(0)||Input.GetKey(KeyCode.Space))
+            // Space, like the mouse, jumps once per press, not every frame it is held.
+            if (Input.GetMouseButtonDown(0)||Input.GetKeyDown(KeyCode.Space))
             {
                 Jump();
             }

@@ -25,7 +25,7 @@ public static class Debug { public static void Log(object message) => Console.Er
 public static class Application { public static void Quit() => Engine.quit = true; }
 public static class Random { public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min); }
 public static class Time { public static float timeScale = 1, deltaTime; }
-public static class Input { public static bool GetMouseButtonDown(int button) => Engine.click; public static bool GetKey(KeyCode key) => Engine.space; }
+public static class Input { public static bool GetMouseButtonDown(int button) => Engine.click; public static bool GetKeyDown(KeyCode key) => Engine.space && !Engine.held; }
 
 public class Collider2D : Component { public Vector2 size, offset; public bool isTrigger; internal Vector3 Center => transform.position + offset; }
 
@@ -60,7 +60,7 @@ public static class Engine
 {
     public static List<GameObject> objects = [];
     public static Action scene0;
-    public static bool load, quit, click, space;
+    public static bool load, quit, click, space, held;
     internal static float time;
     static HashSet<Component> started = [];
     static HashSet<(Collider2D, Collider2D)> touching = [];
@@ -72,6 +72,7 @@ public static class Engine
         live.Where(started.Add).ToList().ForEach(c => c.Send("Start"));
         time += Time.deltaTime = seconds * Time.timeScale;
         live.ForEach(c => c.Send("Update"));
+        held = space;
         foreach (var body in live.OfType<Rigidbody2D>())
         {
             body.velocity.y -= 9.81f * Time.deltaTime;
