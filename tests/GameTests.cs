@@ -11,7 +11,7 @@ public class GameTests
     public void OpensFrozen() => Assert.EndsWith("READY\nscore 0 bird 0.00 tilt 0 GET READY\n", Run("\n\n"));
 
     [Fact]
-    public void ClickAndSpaceFlap() => Assert.Matches("^(sound wing\n.* 20\n){2}score", Run("click\nspace\nspace\n"));
+    public void ClickAndSpaceFlap() => Assert.Matches("^(sound wing\n.* 20\n){2}score 0 bird 0.11 ", Run("click\nspace\nspace\n"));
 
     [Fact]
     public void PipesScrollAndGo()
